@@ -1,6 +1,7 @@
 using System;
 using Android.App;
 using Android.Content;
+using Android.Content.PM;
 using Android.Content.Res;
 using Android.Net;
 using Android.OS;
@@ -20,7 +21,8 @@ namespace GalviVo
     /// Handles orientation changes itself through OnConfigurationChanged to reset the grid column
     /// count.
     /// </summary>
-    [Activity(Label = "نیازمندیهای نمونه", Icon = "@drawable/icon", Theme = "@style/Theme.LightLayout")]
+    [Activity(Label = "نیازمندیهای نمونه", Icon = "@drawable/icon", Theme = "@style/Theme.LightLayout",
+        MainLauncher = true, ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
     public class Activity1 : Classes.BaseActivity
     {
 
@@ -32,6 +34,9 @@ namespace GalviVo
         {
             base.OnCreate(bundle);
             this.SetContentView(Resource.Layout.main);
+            internetErrorPage.RefreshData += new EventHandler(internetErrorPage_RefreshData);
+            internetErrorPage.ShowWifi += new EventHandler(internetErrorPage_ShowWifi);
+            internetErrorPage.ShowWireLess += new EventHandler(internetErrorPage_ShowWireLess);
             // The dialog is shown before the worker starts so it is visible while the categories
             // load.
             progressDialog = ProgressDialog.Show(this, "", "در حال دریافت اطلاعات", true);
@@ -52,7 +57,8 @@ namespace GalviVo
             GridView mainCatGridView = FindViewById<GridView>(Resource.Id.tblMain);
             // Called on rotation only when the activity handles configuration changes itself; the
             // grid is looked up fresh because the error page may have replaced the content.
-            mainCatGridView.SetNumColumns(newConfig.Orientation == Android.Content.Res.Orientation.Landscape ? 4 : 2);
+            if (mainCatGridView != null)
+                mainCatGridView.SetNumColumns(newConfig.Orientation == Android.Content.Res.Orientation.Landscape ? 4 : 2);
             base.OnConfigurationChanged(newConfig);
         }
         protected override void OnStart()
@@ -106,8 +112,9 @@ namespace GalviVo
                 }
                 GridView mainCatGridView = FindViewById<GridView>(Resource.Id.tblMain);
 
-                // Each successful load adds another ItemClick handler to the same grid when the
-                // layout was not rebuilt, so one tap may start SubCategories more than once.
+                // The grid is kept when the layout was not rebuilt, so the handler is removed
+                // before it is added to keep one per grid.
+                mainCatGridView.ItemClick -= mainCatGridView_ItemClick;
                 mainCatGridView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(mainCatGridView_ItemClick);
                 var adapter = new MainCatAdapter(this, result);
                 mainCatGridView.Adapter = adapter;
@@ -118,11 +125,8 @@ namespace GalviVo
                 if (ShowErrorPage) return;
                 View internetErrorPageView = LayoutInflater.Inflate(Resource.Layout.internetErrorPage, null);
 
-                // These subscriptions add up on each failure that builds a new page, so later
-                // events may fire a handler more than once.
-                internetErrorPage.RefreshData += new EventHandler(internetErrorPage_RefreshData);
-                internetErrorPage.ShowWifi += new EventHandler(internetErrorPage_ShowWifi);
-                internetErrorPage.ShowWireLess += new EventHandler(internetErrorPage_ShowWireLess);
+                // The page's events are subscribed once in OnCreate; each new page wires its own
+                // buttons to them.
                 internetErrorPage.Initial(internetErrorPageView);
 
                 LinearLayout wrapper = new LinearLayout(this);

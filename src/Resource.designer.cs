@@ -108,6 +108,33 @@ namespace GalviVo {
 			// aapt resource value: 0x7f020018
 			public const int transpotian = 2130837528;
 			
+			// aapt resource value: 0x7f020019
+			public const int icon_advertisement = 2130837529;
+			
+			// aapt resource value: 0x7f02001a
+			public const int icon_classified = 2130837530;
+			
+			// aapt resource value: 0x7f02001b
+			public const int icon_postjob = 2130837531;
+			
+			// aapt resource value: 0x7f02001c
+			public const int icon_lossandfound = 2130837532;
+			
+			// aapt resource value: 0x7f02001d
+			public const int icon_travel = 2130837533;
+			
+			// aapt resource value: 0x7f02001e
+			public const int icon_messages = 2130837534;
+			
+			// aapt resource value: 0x7f02001f
+			public const int icon_infoandnews = 2130837535;
+			
+			// aapt resource value: 0x7f020020
+			public const int icon_job = 2130837536;
+			
+			// aapt resource value: 0x7f020021
+			public const int yesterday_week = 2130837537;
+			
 			static Drawable() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -337,6 +364,54 @@ namespace GalviVo {
 			// aapt resource value: 0x7f060038
 			public const int widget28 = 2131099704;
 			
+			// aapt resource value: 0x7f060048
+			public const int tblMain = 2131099720;
+			
+			// aapt resource value: 0x7f060049
+			public const int btnContactUs_head = 2131099721;
+			
+			// aapt resource value: 0x7f06004a
+			public const int btnTel = 2131099722;
+			
+			// aapt resource value: 0x7f06004b
+			public const int txtSearch_headsearch = 2131099723;
+			
+			// aapt resource value: 0x7f06004c
+			public const int btnSearchAndResult_headSearch = 2131099724;
+			
+			// aapt resource value: 0x7f06004d
+			public const int btnAboutUs = 2131099725;
+			
+			// aapt resource value: 0x7f06004e
+			public const int btnContactUs = 2131099726;
+			
+			// aapt resource value: 0x7f06004f
+			public const int btnMainMenu = 2131099727;
+			
+			// aapt resource value: 0x7f060050
+			public const int img = 2131099728;
+			
+			// aapt resource value: 0x7f060051
+			public const int name = 2131099729;
+			
+			// aapt resource value: 0x7f060052
+			public const int tblSub_Title = 2131099730;
+			
+			// aapt resource value: 0x7f060053
+			public const int lblTitle = 2131099731;
+			
+			// aapt resource value: 0x7f060054
+			public const int lblText = 2131099732;
+			
+			// aapt resource value: 0x7f060055
+			public const int lblPhone = 2131099733;
+			
+			// aapt resource value: 0x7f060056
+			public const int webView = 2131099734;
+			
+			// aapt resource value: 0x7f060057
+			public const int btnNextPage = 2131099735;
+			
 			static Id() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -412,6 +487,36 @@ namespace GalviVo {
 			
 			// aapt resource value: 0x7f030014
 			public const int TryCatchLayout = 2130903060;
+			
+			// aapt resource value: 0x7f030015
+			public const int main = 2130903061;
+			
+			// aapt resource value: 0x7f030016
+			public const int layout_head = 2130903062;
+			
+			// aapt resource value: 0x7f030017
+			public const int layout_head_search = 2130903063;
+			
+			// aapt resource value: 0x7f030018
+			public const int searchPage = 2130903064;
+			
+			// aapt resource value: 0x7f030019
+			public const int options_menu = 2130903065;
+			
+			// aapt resource value: 0x7f03001a
+			public const int internetErrorPage = 2130903066;
+			
+			// aapt resource value: 0x7f03001b
+			public const int about_us = 2130903067;
+			
+			// aapt resource value: 0x7f03001c
+			public const int viewSubCatTable = 2130903068;
+			
+			// aapt resource value: 0x7f03001d
+			public const int adslist_row = 2130903069;
+			
+			// aapt resource value: 0x7f03001e
+			public const int viewMainCatTable = 2130903070;
 			
 			static Layout() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();

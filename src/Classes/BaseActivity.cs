@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -155,6 +156,20 @@ namespace GalviVo.Classes
             return base.OnOptionsItemSelected(item);
         }    
 
+
+        /// <summary>
+        /// Runs a load on the UI thread, posted from a worker as Activity1 loads, while the progress
+        /// dialog shows.
+        /// </summary>
+        protected void LoadWithProgress(Action load)
+        {
+            ProgressDialog progressDialog = ProgressDialog.Show(this, "", "در حال دریافت اطلاعات", true);
+            new Thread(new ThreadStart(delegate
+            {
+                RunOnUiThread(load);
+                RunOnUiThread(() => progressDialog.Hide());
+            })).Start();
+        }
 
         /// <summary>
         /// Subclasses reload their data here; an empty body is allowed where a screen has nothing

@@ -58,12 +58,10 @@ namespace GalviVo.Classes
             TextView label = row.FindViewById(Resource.Id.name) as TextView;
 
             string page;
-            // The word is chosen by position, not by the page value, so it fits only when the list
-            // holds 1, 2, 3 in order; with 5 at position 0 it shows the first ordinal, and a value
-            // under 21 at position 20 or beyond is out of range.
+            // Pages 1 to 20 get the ordinal word of the page's value.
             if (this._list[position] < 21)
             {
-                page = "صفحه " + PrintAdsGridviewAdapter.pageNO20[position];
+                page = "صفحه " + PrintAdsGridviewAdapter.pageNO20[this._list[position] - 1];
             }
             else
             {
