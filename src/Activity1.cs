@@ -111,6 +111,8 @@ namespace GalviVo
                     ShowErrorPage = false;
                 }
                 GridView mainCatGridView = FindViewById<GridView>(Resource.Id.tblMain);
+                // A layout restored after the error page needs its column count set again.
+                mainCatGridView.SetNumColumns(Resources.Configuration.Orientation == Orientation.Landscape ? 4 : 2);
 
                 // The grid is kept when the layout was not rebuilt, so the handler is removed
                 // before it is added to keep one per grid.

@@ -66,7 +66,7 @@ namespace Android
         {
             this.app = app;
             Res.Resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
-            Res.Dir = Path.GetDirectoryName(app.Location);
+            Res.Dir = Path.GetDirectoryName(new Uri(app.CodeBase).LocalPath);
             Current = this;
         }
 
@@ -75,6 +75,7 @@ namespace Android
         public void Launch()
         {
             Start(new Intent(null, app.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)));
+            Idle();
         }
 
         public void Start(Intent intent)
@@ -182,7 +183,6 @@ namespace Android
             Console.InputEncoding = new UTF8Encoding(false);
             var device = new Device(Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GalviVo.dll")));
             device.Launch();
-            device.Idle();
             Console.Write(device.Screen());
             string line;
             while (device.Top != null && (line = Console.ReadLine()) != null)
