@@ -27,8 +27,10 @@ namespace Android
         internal static string Dir;
         static FieldInfo[] Fields(string kind) { return Resource.GetNestedType(kind).GetFields(); }
         internal static string Name(string kind, int id) { return Fields(kind).First(f => (int)f.GetRawConstantValue() == id).Name; }
+        // Takes a plain name or a layout's reference such as @+id/NAME or @drawable/NAME.
         internal static int Id(string kind, string name)
         {
+            name = name.Substring(name.IndexOf('/') + 1);
             var f = Fields(kind).FirstOrDefault(x => x.Name == name);
             if (f == null) throw new UserError("no resource " + kind + "." + name);
             return (int)f.GetRawConstantValue();

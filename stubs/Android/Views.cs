@@ -87,11 +87,11 @@ namespace Android.Views
                 default: throw new NotSupportedException("no view " + e.Name.LocalName);
             }
             var id = Res.Attr(e, "id");
-            if (id != null) v.Id = Res.Id("Id", id.Substring(id.IndexOf('/') + 1));
+            if (id != null) v.Id = Res.Id("Id", id);
             var text = Res.Attr(e, "text");
             if (text != null) ((TextView)v).Text = text;
             var src = Res.Attr(e, "src");
-            if (src != null) ((ImageView)v).SetImageResource(Res.Id("Drawable", src.Substring(src.IndexOf('/') + 1)));
+            if (src != null) ((ImageView)v).SetImageResource(Res.Id("Drawable", src));
             foreach (var c in e.Elements()) ((ViewGroup)v).AddView(Build(c));
             return v;
         }
@@ -104,8 +104,7 @@ namespace Android.Views
         {
             foreach (var e in XDocument.Load(Res.File("Layout", menuRes)).Root.Elements("item"))
             {
-                var id = Res.Attr(e, "id");
-                menu.Add(new MenuItem { ItemId = Res.Id("Id", id.Substring(id.IndexOf('/') + 1)), Title = Res.Attr(e, "title") });
+                menu.Add(new MenuItem { ItemId = Res.Id("Id", Res.Attr(e, "id")), Title = Res.Attr(e, "title") });
             }
         }
     }
