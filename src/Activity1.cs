@@ -40,13 +40,13 @@ namespace GalviVo
             // The dialog is shown before the worker starts so it is visible while the categories
             // load.
             progressDialog = ProgressDialog.Show(this, "", "در حال دریافت اطلاعات", true);
-            // The worker only posts back to the UI thread, so the web call in GetMainCategories
-            // runs on the UI thread; the two posts run in order, so the dialog hides after loading
-            // finishes or fails.
+            // The worker makes the web call in GetMainCategories, which Android refuses on the UI
+            // thread, and posts the screen's changes; the posts run in order, so the dialog is
+            // dismissed after loading finishes or fails.
             new Thread(new ThreadStart(delegate
             {
-                RunOnUiThread(() => GetMainCategories());
-                RunOnUiThread(() => progressDialog.Hide());
+                GetMainCategories();
+                RunOnUiThread(() => progressDialog.Dismiss());
             })).Start();
             GridView mainCatGridView = FindViewById<GridView>(Resource.Id.tblMain);
             // Four columns in landscape, two in portrait.
@@ -103,42 +103,48 @@ namespace GalviVo
             {
                 UploadAds uploadAds = new UploadAds();
                 var result = uploadAds.GetMainCategory(Settings.CompanyID, Settings.UserName, Settings.PWD);
-                // A successful reload after the error page restores the main layout before the
-                // grid is looked up.
-                if (ShowErrorPage)
+                RunOnUiThread(() =>
                 {
-                    SetContentView(Resource.Layout.main);
-                    ShowErrorPage = false;
-                }
-                GridView mainCatGridView = FindViewById<GridView>(Resource.Id.tblMain);
-                // A layout restored after the error page needs its column count set again.
-                mainCatGridView.SetNumColumns(Resources.Configuration.Orientation == Orientation.Landscape ? 4 : 2);
+                    // A successful reload after the error page restores the main layout before the
+                    // grid is looked up.
+                    if (ShowErrorPage)
+                    {
+                        SetContentView(Resource.Layout.main);
+                        ShowErrorPage = false;
+                    }
+                    GridView mainCatGridView = FindViewById<GridView>(Resource.Id.tblMain);
+                    // A layout restored after the error page needs its column count set again.
+                    mainCatGridView.SetNumColumns(Resources.Configuration.Orientation == Orientation.Landscape ? 4 : 2);
 
-                // The grid is kept when the layout was not rebuilt, so the handler is removed
-                // before it is added to keep one per grid.
-                mainCatGridView.ItemClick -= mainCatGridView_ItemClick;
-                mainCatGridView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(mainCatGridView_ItemClick);
-                var adapter = new MainCatAdapter(this, result);
-                mainCatGridView.Adapter = adapter;
+                    // The grid is kept when the layout was not rebuilt, so the handler is removed
+                    // before it is added to keep one per grid.
+                    mainCatGridView.ItemClick -= mainCatGridView_ItemClick;
+                    mainCatGridView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(mainCatGridView_ItemClick);
+                    var adapter = new MainCatAdapter(this, result);
+                    mainCatGridView.Adapter = adapter;
+                });
             }
             catch (Exception)
             {
-                // Keeps an error page already on screen instead of building a second one.
-                if (ShowErrorPage) return;
-                View internetErrorPageView = LayoutInflater.Inflate(Resource.Layout.internetErrorPage, null);
+                RunOnUiThread(() =>
+                {
+                    // Keeps an error page already on screen instead of building a second one.
+                    if (ShowErrorPage) return;
+                    View internetErrorPageView = LayoutInflater.Inflate(Resource.Layout.internetErrorPage, null);
 
-                // The page's events are subscribed once in OnCreate; each new page wires its own
-                // buttons to them.
-                internetErrorPage.Initial(internetErrorPageView);
+                    // The page's events are subscribed once in OnCreate; each new page wires its own
+                    // buttons to them.
+                    internetErrorPage.Initial(internetErrorPageView);
 
-                LinearLayout wrapper = new LinearLayout(this);
-                wrapper.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent,
-                                 LinearLayout.LayoutParams.FillParent);
-                wrapper.SetGravity(GravityFlags.Center);
-                wrapper.AddView(internetErrorPageView);
-                // Replaces the whole content, header included, with the centred error view.
-                SetContentView(wrapper);
-                ShowErrorPage = true;
+                    LinearLayout wrapper = new LinearLayout(this);
+                    wrapper.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent,
+                                     LinearLayout.LayoutParams.FillParent);
+                    wrapper.SetGravity(GravityFlags.Center);
+                    wrapper.AddView(internetErrorPageView);
+                    // Replaces the whole content, header included, with the centred error view.
+                    SetContentView(wrapper);
+                    ShowErrorPage = true;
+                });
             }
         }
 
@@ -158,8 +164,8 @@ namespace GalviVo
             progressDialog = ProgressDialog.Show(this, "", "در حال دریافت اطلاعات", true, true);
             new Thread(new ThreadStart(delegate
             {
-                RunOnUiThread(() => GetMainCategories());
-                RunOnUiThread(() => progressDialog.Hide());
+                GetMainCategories();
+                RunOnUiThread(() => progressDialog.Dismiss());
             })).Start();
         }
 
@@ -168,8 +174,8 @@ namespace GalviVo
             progressDialog = ProgressDialog.Show(this, "", "در حال دریافت اطلاعات", true);
             new Thread(new ThreadStart(delegate
             {
-                RunOnUiThread(() => GetMainCategories());
-                RunOnUiThread(() => progressDialog.Hide());
+                GetMainCategories();
+                RunOnUiThread(() => progressDialog.Dismiss());
             })).Start();
         }
 

@@ -21,7 +21,7 @@ namespace GalviVo.Classes
         {
             base.OnCreate(bundle);
             this.SetContentView(Resource.Layout.AdvertismentList);
-            FindViewById<Button>(Resource.Id.btnNextPage).Click += (sender, e) => LoadWithProgress(GetNextPage);
+            FindViewById<Button>(Resource.Id.btnNextPage).Click += (sender, e) => LoadWithProgress(() => GetPage(pageNo + 1), ShowNextPage);
             ReFillData();
         }
 
@@ -34,36 +34,22 @@ namespace GalviVo.Classes
             return uploadAds.GetAds(Settings.CompanyID, Settings.UserName, Settings.PWD, Intent.GetIntExtra("SubCatID", 0), page);
         }
 
-        private void GetFirstPage()
+        private void ShowFirstPage(AdsMonoData[] ads)
         {
-            try
-            {
-                adapter = new AdsListAdapter(this, new List<AdsMonoData>(GetPage(1)));
-                pageNo = 1;
-                FindViewById<ListView>(Resource.Id.ADS_ListView).Adapter = adapter;
-            }
-            catch (Exception)
-            {
-                Toast.MakeText(this, "خطا در دریافت اطلاعات", ToastLength.Short).Show();
-            }
+            adapter = new AdsListAdapter(this, new List<AdsMonoData>(ads));
+            pageNo = 1;
+            FindViewById<ListView>(Resource.Id.ADS_ListView).Adapter = adapter;
         }
 
-        private void GetNextPage()
+        private void ShowNextPage(AdsMonoData[] ads)
         {
-            try
-            {
-                adapter.refill(GetPage(pageNo + 1));
-                pageNo++;
-            }
-            catch (Exception)
-            {
-                Toast.MakeText(this, "خطا در دریافت اطلاعات", ToastLength.Short).Show();
-            }
+            adapter.refill(ads);
+            pageNo++;
         }
 
         public override void ReFillData()
         {
-            LoadWithProgress(GetFirstPage);
+            LoadWithProgress(() => GetPage(1), ShowFirstPage);
         }
     }
 }

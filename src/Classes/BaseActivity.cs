@@ -158,16 +158,25 @@ namespace GalviVo.Classes
 
 
         /// <summary>
-        /// Runs a load on the UI thread, posted from a worker as Activity1 loads, while the progress
-        /// dialog shows.
+        /// Fetches on a worker, as Activity1 loads, since Android refuses network access on the UI
+        /// thread, then shows the result on the UI thread, or a toast when the fetch fails, while
+        /// the progress dialog shows.
         /// </summary>
-        protected void LoadWithProgress(Action load)
+        protected void LoadWithProgress<T>(Func<T> fetch, Action<T> show)
         {
             ProgressDialog progressDialog = ProgressDialog.Show(this, "", "در حال دریافت اطلاعات", true);
             new Thread(new ThreadStart(delegate
             {
-                RunOnUiThread(load);
-                RunOnUiThread(() => progressDialog.Hide());
+                try
+                {
+                    T result = fetch();
+                    RunOnUiThread(() => show(result));
+                }
+                catch (Exception)
+                {
+                    RunOnUiThread(() => Toast.MakeText(this, "خطا در دریافت اطلاعات", ToastLength.Short).Show());
+                }
+                RunOnUiThread(() => progressDialog.Dismiss());
             })).Start();
         }
 

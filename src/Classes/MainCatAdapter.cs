@@ -47,8 +47,8 @@ namespace GalviVo.Classes
 
             ImageView imageView = row.FindViewById(Resource.Id.img) as ImageView;
             TextView label = row.FindViewById(Resource.Id.name) as TextView;
-            // With no icon bytes, MainIDs 1 to 8 map to built-in drawables; any other id leaves
-            // the image unchanged, which on a reused row shows the previous item's icon.
+            // With no icon bytes, MainIDs 1 to 8 map to built-in drawables; any other id clears
+            // the image, so a reused row does not show the previous item's icon.
             if (this[position].MIcon == null)
             {
                 switch (this[position].MainID)
@@ -76,6 +76,9 @@ namespace GalviVo.Classes
                         break;
                     case 8:
                         imageView.SetImageResource(Resource.Drawable.icon_job);
+                        break;
+                    default:
+                        imageView.SetImageBitmap(null);
                         break;
                 }
             }

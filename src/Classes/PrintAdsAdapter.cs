@@ -2,6 +2,7 @@ using Android.App;
 using Android.Widget;
 using Android.Views;
 using Java.Net;
+using System.Threading;
 
 namespace GalviVo.Classes
 {
@@ -41,10 +42,17 @@ namespace GalviVo.Classes
             // downloads the image again.
             ImageView row = new ImageView(_context);
             URL url = new URL(this[position]);
-            // Opens a network connection on the calling thread, which for GetView is the UI
-            // thread.
-            Android.Graphics.Bitmap bmp = Android.Graphics.BitmapFactory.DecodeStream(url.OpenConnection().InputStream);
-            row.SetImageBitmap(bmp);
+            // GetView runs on the UI thread, where Android refuses network access, so a worker
+            // reads the image, closes the connection and posts the bitmap to the row.
+            new Thread(new ThreadStart(delegate
+            {
+                using (URLConnection connection = url.OpenConnection())
+                using (System.IO.Stream stream = connection.InputStream)
+                {
+                    Android.Graphics.Bitmap bmp = Android.Graphics.BitmapFactory.DecodeStream(stream);
+                    _context.RunOnUiThread(() => row.SetImageBitmap(bmp));
+                }
+            })).Start();
             return row;
         }
     }

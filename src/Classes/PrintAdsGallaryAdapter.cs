@@ -43,11 +43,11 @@ namespace GalviVo.Classes
             ViewGroup parent)
         {
 
-            // A fresh view has no layout parameters, so they are created before width and height
-            // are set.
+            // A fresh view has no layout parameters, so the gallery's own are created before width
+            // and height are set.
             ImageView row = new ImageView(_context);
             if (row.LayoutParameters == null)
-                row.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+                row.LayoutParameters = new Gallery.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
             row.LayoutParameters.Width = 50;
             row.LayoutParameters.Height = 50;
             row.SetImageResource(Resource.Drawable.yesterday_week);

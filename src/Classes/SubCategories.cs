@@ -30,23 +30,10 @@ namespace GalviVo.Classes
             StartActivity(intent);
         }
 
-        private void GetSubCategories()
-        {
-            try
-            {
-                UploadAds uploadAds = new UploadAds();
-                var result = uploadAds.GetSubCategory(Settings.CompanyID, Settings.UserName, Settings.PWD, Intent.GetIntExtra("MainCatID", 0));
-                FindViewById<ListView>(Resource.Id.SubCat_ListView).Adapter = new SubCatAdapter(this, result);
-            }
-            catch (Exception)
-            {
-                Toast.MakeText(this, "خطا در دریافت اطلاعات", ToastLength.Short).Show();
-            }
-        }
-
         public override void ReFillData()
         {
-            LoadWithProgress(GetSubCategories);
+            LoadWithProgress(() => new UploadAds().GetSubCategory(Settings.CompanyID, Settings.UserName, Settings.PWD, Intent.GetIntExtra("MainCatID", 0)),
+                result => FindViewById<ListView>(Resource.Id.SubCat_ListView).Adapter = new SubCatAdapter(this, result));
         }
     }
 }

@@ -119,7 +119,11 @@ namespace Android.Content.Res
     public class Resources { public Configuration Configuration { get; internal set; } }
 }
 
-namespace Android.OS { public class Bundle { } }
+namespace Android.OS
+{
+    public class Bundle { }
+    public class NetworkOnMainThreadException : Exception { }
+}
 
 namespace Android.Net
 {

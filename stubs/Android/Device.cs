@@ -53,6 +53,16 @@ namespace Android
         }
     }
 
+    // Android refuses network access from the UI thread; every http request passes here.
+    class NetworkCheck : System.Net.IWebRequestCreate
+    {
+        public System.Net.WebRequest Create(System.Uri uri)
+        {
+            if (Thread.CurrentThread == Device.Current.uiThread) throw new Android.OS.NetworkOnMainThreadException();
+            return System.Net.WebRequest.CreateDefault(uri);
+        }
+    }
+
     public class Device
     {
         public static Device Current;
@@ -62,7 +72,7 @@ namespace Android
         public string LastToast;
         readonly Assembly app;
         readonly Queue<Action> queue = new Queue<Action>();
-        readonly Thread uiThread = Thread.CurrentThread;
+        internal readonly Thread uiThread = Thread.CurrentThread;
 
         public Device(Assembly app)
         {
@@ -70,6 +80,7 @@ namespace Android
             Res.Resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
             Res.Dir = Path.GetDirectoryName(new Uri(app.CodeBase).LocalPath);
             Current = this;
+            System.Net.WebRequest.RegisterPrefix("http://", new NetworkCheck());
         }
 
         public Activity Top { get { return Stack.LastOrDefault(); } }

@@ -181,9 +181,10 @@ namespace Android.Widget
             for (int i = 0; Adapter != null && i < Adapter.Count; i++)
             {
                 sb.Append(indent).Append("  [").Append(i).AppendLine("]");
-                Adapter.GetView(i, null, this).Print(sb, indent + "    ");
+                SetUpChild(Adapter.GetView(i, null, this)).Print(sb, indent + "    ");
             }
         }
+        internal virtual View SetUpChild(View child) { return child; }
         public class ItemClickEventArgs : EventArgs { public int Position { get; internal set; } public long Id { get; internal set; } }
     }
     public class GridView : AdapterView
@@ -194,7 +195,13 @@ namespace Android.Widget
         internal override string Describe() { return " columns=" + columns; }
     }
     public class ListView : AdapterView { public ListView(Context context) : base(context) { } }
-    public class Gallery : AdapterView { public Gallery(Context context) : base(context) { } }
+    public class Gallery : AdapterView
+    {
+        public Gallery(Context context) : base(context) { }
+        // The gallery lays a child out with its own parameters, as Android's casts them.
+        internal override View SetUpChild(View child) { _ = (LayoutParams)child.LayoutParameters; return child; }
+        public new class LayoutParams : ViewGroup.LayoutParams { public LayoutParams(int width, int height) : base(width, height) { } }
+    }
 
     public class Toast
     {
@@ -244,7 +251,11 @@ namespace Android.Webkit
 
 namespace Java.Net
 {
-    public class URLConnection { public Stream InputStream { get; internal set; } }
+    public class URLConnection : IDisposable
+    {
+        public Stream InputStream { get; internal set; }
+        public void Dispose() { InputStream.Dispose(); }
+    }
     public class URL
     {
         readonly string spec;

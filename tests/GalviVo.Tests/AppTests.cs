@@ -1,8 +1,9 @@
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Android;
 using Android.App;
 using GalviVo;
@@ -227,14 +228,18 @@ namespace GalviVo.Tests
         }
 
         [Fact]
-        public void PrintAdsAdapter_ShowsTheImageReadFromItsUrl()
+        public void PrintAdsAdapter_ShowsTheImageReadFromItsUrl_OffTheUiThread()
         {
             device.StartClass("test2");
-            var image = Path.GetTempFileName();
-            File.WriteAllBytes(image, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAYAAABytg0kAAAAEUlEQVR4nGP4//8/AwgzwBgAcaAL9QtmZ7cAAAAASUVORK5CYII="));
-            var adapter = new PrintAdsAdapter(device.Top, new[] { new Uri(image).AbsoluteUri });
-            Assert.Contains("image=bitmap 2x2", adapter.GetView(0, null, null).ToString());
-            File.Delete(image);
+            var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAYAAABytg0kAAAAEUlEQVR4nGP4//8/AwgzwBgAcaAL9QtmZ7cAAAAASUVORK5CYII=");
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://localhost:8812/");
+            listener.Start();
+            listener.BeginGetContext(r => { var response = listener.EndGetContext(r).Response; response.OutputStream.Write(png, 0, png.Length); response.Close(); }, null);
+            var row = new PrintAdsAdapter(device.Top, new[] { "http://localhost:8812/page1.png" }).GetView(0, null, null);
+            for (int i = 0; i < 500 && !row.ToString().Contains("bitmap"); i++) { Thread.Sleep(10); device.Idle(); }
+            listener.Stop();
+            Assert.Contains("image=bitmap 2x2", row.ToString());
         }
     }
 }
