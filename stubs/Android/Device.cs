@@ -58,7 +58,7 @@ namespace Android
     {
         public System.Net.WebRequest Create(System.Uri uri)
         {
-            if (Thread.CurrentThread == Device.Current.uiThread) throw new Android.OS.NetworkOnMainThreadException();
+            if (Device.Current.OnUiThread) throw new Android.OS.NetworkOnMainThreadException();
             return System.Net.WebRequest.CreateDefault(uri);
         }
     }
@@ -72,7 +72,9 @@ namespace Android
         public string LastToast;
         readonly Assembly app;
         readonly Queue<Action> queue = new Queue<Action>();
-        internal readonly Thread uiThread = Thread.CurrentThread;
+        readonly Thread uiThread = Thread.CurrentThread;
+
+        static Device() { System.Net.WebRequest.RegisterPrefix("http://", new NetworkCheck()); }
 
         public Device(Assembly app)
         {
@@ -80,7 +82,6 @@ namespace Android
             Res.Resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
             Res.Dir = Path.GetDirectoryName(new Uri(app.CodeBase).LocalPath);
             Current = this;
-            System.Net.WebRequest.RegisterPrefix("http://", new NetworkCheck());
         }
 
         public Activity Top { get { return Stack.LastOrDefault(); } }
@@ -108,9 +109,11 @@ namespace Android
             if (top && Top != null) Top.OnResume();
         }
 
+        internal bool OnUiThread { get { return Thread.CurrentThread == uiThread; } }
+
         public void RunOnUiThread(Action action)
         {
-            if (Thread.CurrentThread == uiThread) action();
+            if (OnUiThread) action();
             else lock (queue) queue.Enqueue(action);
         }
 
