@@ -53,8 +53,7 @@ namespace GalviVo.Classes
             ImageButton btnContactUs = header.FindViewById<ImageButton>(Resource.Id.btnContactUs_head);
             btnContactUs.Click += BtnContactUs_Click;
             ImageButton btnTel = header.FindViewById<ImageButton>(Resource.Id.btnTel);
-            // The phone button is wired to the dial handler despite its name.
-            btnTel.Click += btnAboutus_Click;
+            btnTel.Click += btnTel_Click;
 
 
             LAYOUTRESID = layoutResID;
@@ -75,7 +74,7 @@ namespace GalviVo.Classes
 
         }
 
-        void btnAboutus_Click(object sender, EventArgs e)
+        void btnTel_Click(object sender, EventArgs e)
         {
             // ActionDial only opens the dialer with the number filled in; the user still places
             // the call.
