@@ -48,11 +48,10 @@ namespace GalviVo.Classes
             TextView title = row.FindViewById(Resource.Id.lblTitle) as TextView;
             TextView desc = row.FindViewById(Resource.Id.lblText) as TextView;
             TextView phone = row.FindViewById(Resource.Id.lblPhone) as TextView;
-            string text = this[position].Text;
 
             // The title field shows the ad's Date, not a title.
             title.SetText(this[position].Date, TextView.BufferType.Normal);
-            desc.SetText(text, TextView.BufferType.Normal);
+            desc.SetText(this[position].Text, TextView.BufferType.Normal);
             phone.SetText(this[position].Phone, TextView.BufferType.Normal);
             return row;
         }
